@@ -1,0 +1,9 @@
+namespace SkyWar.Env
+{
+    /// <summary>
+    /// Helpers that the drone scripts import as Methods.
+    /// </summary>
+    public static class Methods
+    {
+    }
+}
