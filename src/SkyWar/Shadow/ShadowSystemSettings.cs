@@ -29,7 +29,7 @@ namespace SkyWar.Shadow
 
             // Sun position is read once in Awake, so moving the sun later is not picked up.
             // Without an assigned sun it falls back to the origin.
-            SunPosition = m_Sun ? (Vector2)m_Sun.position : Vector2.zero;
+            SunPosition = m_Sun ? m_Sun.position : Vector2.zero;
         }
 
         // Use this for initialization
